@@ -19,9 +19,8 @@ namespace CommandLineArgumentParser{
         /// Returns the hash code of a flag object.
         /// </summary>
         public int GetHashCode(Flag flag) {
-            // Hash codes come from the object, not the symbol, so flags counted equal here can
-            // still hash differently and a hashed lookup may miss the clash.
-            return flag.GetHashCode();
+            // Symbols counted equal begin alike, so they share their first character's hash.
+            return flag.Symbol[0].GetHashCode();
         }
     }
 }
