@@ -84,7 +84,7 @@ namespace PasswordGenerator
                 return 0;
             }
             catch (Exception e) when (e is BaseCLAParserException || e is FormatException || e is IOException
-                || e is InvalidOperationException || e is UnauthorizedAccessException)
+                || e is InvalidOperationException || e is UnauthorizedAccessException || e is ArgumentException)
             {
                 Console.Error.WriteLine(e.Message);
                 return 1;
