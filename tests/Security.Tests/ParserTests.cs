@@ -33,6 +33,7 @@ namespace Security.Tests {
             this.parser.AddAlias("help", "h");
             Assert.Throws<AliasAlreadyInUseException>(() => this.parser.AddAlias("version", "h"));
             Assert.Throws<AliasAlreadyInUseException>(() => this.parser.AddFlag("hint", "", typeof(bool), "false"));
+            Assert.False(new HashSet<Flag>(new FlagComparer()) { new Flag("help", "") }.Add(new Flag("h", "")));
             Assert.Throws<FlagTypeAlreadyRegisteredException>(() => this.parser.RegisterFlagType(typeof(bool), typeof(BoolMarshaler)));
             Assert.Throws<NoValidMarshalerRegisteredException>(() => this.parser.AddFlag("count", "", typeof(int), "0"));
             Assert.Throws<InvalidParseException<List<bool>>>(() => this.parser.Parse(new[] { "-bits:maybe" }));
